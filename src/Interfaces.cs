@@ -126,9 +126,9 @@ public partial class ReportItem : IPurchasableProgression
     /// <summary>
     /// A set-only property: callers outside the assembly can neither read nor write the category.
     /// </summary>
-    public ReportItem.Category ItemCategory
+    internal ReportItem.Category ItemCategory
     {
-        internal set { category = value; }
+        set { category = value; }
     }
 
     public void Activate() { }

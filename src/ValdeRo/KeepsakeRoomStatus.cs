@@ -1,0 +1,6 @@
+namespace ValdeRo
+{
+	public enum KeepsakeRoomStatus
+	{
+	}
+}
