@@ -30,7 +30,7 @@ public class LabelledItem : IPurchasableProgression
 public class ItemGroup : IPurchasableProgression
 {
     /// <summary>
-    /// Never assigned by the shown code, so it is null until something inside the assembly sets it.
+    /// Never assigned in this library, so it is null until something inside the assembly sets it.
     /// </summary>
     public System.Collections.Generic.List<LabelledItem> Items
     {
@@ -112,7 +112,7 @@ public class BatchSet : IPurchasableProgression
 public partial class ReportItem : IPurchasableProgression
 {
     /// <summary>
-    /// Only the ItemCategory setter writes this field, and nothing shown reads it back, so a stored
+    /// Only the ItemCategory setter writes this field, and nothing reads it back, so a stored
     /// category cannot be observed through ReportItem's public members.
     /// </summary>
     private ReportItem.Category category;
